@@ -548,7 +548,7 @@ namespace GeneXus.Programs {
                   else if ( StringUtil.StrCmp(AV18ColumnsSelector_Column.gxTpr_Columnname, "MarcaHomo") == 0 )
                   {
                      GXt_char2 = AV15TextFileLine;
-                     new GeneXus.Programs.wwpbaseobjects.wwp_export_securetext(context ).execute(  StringUtil.StringReplace( A1021MarcaNombre, ";", ","), out  GXt_char2) ;
+                     new GeneXus.Programs.wwpbaseobjects.wwp_export_securetext(context ).execute(  StringUtil.StringReplace( A1024MarcaHomo, ";", ","), out  GXt_char2) ;
                      AV15TextFileLine += GXt_char2;
                   }
                   else if ( StringUtil.StrCmp(AV18ColumnsSelector_Column.gxTpr_Columnname, "MarcaHomoUsuario") == 0 )
