@@ -30,7 +30,7 @@ namespace GeneXus.Http
 
       private ISession RequestSession => context.HttpContext?.Features.Get<ISessionFeature>()?.Session;
 
-      public IEnumerable<string> Keys => RequestSession?.Keys ?? values.Keys;
+      internal IEnumerable<string> Keys => RequestSession?.Keys ?? values.Keys;
 
       public string Get( string key )
       {
