@@ -196,8 +196,8 @@ namespace GeneXus.Data.NTier
          {
             ParDef parameter = (ParDef)definition.Parameters[i];
             if ( (leftOut == null || leftOut[i] == 0) && ! command.Parameters.Contains(parameter.Name) )
-               command.Parameters.AddWithValue(parameter.Name, parms[i] is DateTime date
-                  ? date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : parms[i] ?? DBNull.Value);
+               command.Parameters.AddWithValue(parameter.Name, parameter.Type == GeneXus.Data.ADO.GXType.Date
+                  ? ((DateTime)parms[i]).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : parms[i] ?? DBNull.Value);
          }
          readers[cursor] = command.ExecuteReader();
          readNext(cursor);
