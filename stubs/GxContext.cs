@@ -82,7 +82,6 @@ namespace GeneXus.Application
       private readonly GxSession session;
       private readonly Dictionary<string, string> cookiesSet = new Dictionary<string, string>();
       private readonly Dictionary<string, IGxDataStore> dataStores = new Dictionary<string, IGxDataStore>();
-      private string theme = "";
 
       public GxContext( ) { session = new GxSession(this); }
 
@@ -156,7 +155,8 @@ namespace GeneXus.Application
             session.Set(key, callerSession.Get(key));
       }
 
-      public void SetDefaultTheme( string theme ) { this.theme = theme; }
+      /// <summary>The export draws no page, so this framework keeps no theme.</summary>
+      public void SetDefaultTheme( string theme ) { }
    }
 
    public static class DataStoreUtil
