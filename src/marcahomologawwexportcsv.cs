@@ -515,6 +515,7 @@ namespace GeneXus.Programs {
             n1024MarcaHomo = P00AW2_n1024MarcaHomo[0];
             A1023MarcaReal = P00AW2_A1023MarcaReal[0];
             AV15TextFileLine = "";
+            AV25VisibleColumnCount = 0;
             /* Execute user subroutine: 'S172' */
             S172 ();
             // If the BEFOREWRITELINE hook sets returnInSub, the export is aborted here. The cursor
@@ -533,7 +534,7 @@ namespace GeneXus.Programs {
                AV18ColumnsSelector_Column = ((SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(AV111GXV2));
                if ( AV18ColumnsSelector_Column.gxTpr_Isvisible )
                {
-                  if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV15TextFileLine)) )
+                  if ( AV25VisibleColumnCount > 0 )
                   {
                      AV15TextFileLine += ";";
                   }

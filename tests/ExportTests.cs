@@ -46,12 +46,13 @@ namespace MarcaHomologa.Tests
       {
          using ExportHost host = new ExportHost();
          host.Row("Nike", "ZN", "ana", "2024-02-10", "10:30:00");
+         host.Row("A;B", "a=", "x;y", null, null);
          host.Save("MarcaHomologaWWColumnsSelector", "<WWPColumnsSelector><Columns>"
             + "<Column><ColumnName>MarcaHomoHora</ColumnName><DisplayName>Hora</DisplayName><IsVisible>true</IsVisible><Order>1</Order></Column>"
             + "<Column><ColumnName>MarcaHomoUsuario</ColumnName><DisplayName>Usuario</DisplayName><IsVisible>false</IsVisible><Order>4</Order></Column>"
             + "<Column><ColumnName>MarcaNombre</ColumnName><DisplayName>Nombre</DisplayName><IsVisible>true</IsVisible><Order>0</Order></Column>"
             + "</Columns></WWPColumnsSelector>");
-         Assert.Equal(new[] { "Hora;Real;Homo;Fecha", "10:30:00;Nike;ZN;10/02/24" },
+         Assert.Equal(new[] { "Hora;Real;Homo;Fecha", "10:30:00;Nike;ZN;10/02/24", ";A,B;a=;" },
             ExportHost.Lines(host.Get().Content.ReadAsStringAsync().Result));
       }
 
